@@ -1,0 +1,7 @@
+namespace System
+{
+  // A true or false value.
+  public struct Boolean
+  {
+  }
+}

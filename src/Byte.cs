@@ -1,0 +1,7 @@
+namespace System
+{
+  // An unsigned 8-bit integer.
+  public struct Byte
+  {
+  }
+}

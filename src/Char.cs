@@ -1,0 +1,7 @@
+namespace System
+{
+  // A UTF-16 code unit.
+  public struct Char
+  {
+  }
+}

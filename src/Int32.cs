@@ -1,0 +1,7 @@
+namespace System
+{
+  // A signed 32-bit integer.
+  public struct Int32
+  {
+  }
+}

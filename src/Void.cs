@@ -1,0 +1,7 @@
+namespace System
+{
+  // The return type of a method that returns no value.
+  public struct Void
+  {
+  }
+}
