@@ -23,9 +23,7 @@ namespace System
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Error)] MulticastDelegate d1,
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Error)] MulticastDelegate d2) 
                 {
-                    // default(bool) is false, so nothing here tests the delegates.
-                    bool a = default;
-                    return a;
+                    return false;
                 }
 
     /// <summary>
@@ -36,8 +34,7 @@ namespace System
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Error)] MulticastDelegate d1,
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Error)] MulticastDelegate d2) 
                 {
-                    bool a = default;
-                    return a;
+                    return false;
                 }
 
   }  // class MulticastDelegate
